@@ -100,9 +100,11 @@ namespace WindowsFormsApplication2
         private void FormGraph_Load(object sender, EventArgs e)
         {
             //种类
-            for (int i = 0; i < Gas_CH.Count(); i++)
+            // The list is FormShow's gas table, indexed by the device's gas number, so the index
+            // picked here is the gas FormShow charts.
+            for (int i = 0; i < FormShow.Gas_CH.Count(); i++)
             {
-                this.comboBoxGas.Items.Add(Gas_CH[i]);              
+                this.comboBoxGas.Items.Add(FormShow.Gas_CH[i]);              
             }
             // With the default box ticked, the first list entry is shown.
             if(checkBoxGas.Checked) this.comboBoxGas.SelectedIndex = 0;

@@ -183,7 +183,7 @@ namespace WindowsFormsApplication2
         /// same gas number i from the device. Inserting or removing an entry in one table alone
         /// shifts every later gas. Index 0 is the generic VOCs entry.
         /// </summary>
-        private string[] Gas_CH = new string[]{
+        internal static string[] Gas_CH = new string[]{
             "VOCs",
             "苊",
             "苊",
@@ -1941,10 +1941,6 @@ namespace WindowsFormsApplication2
                     workBook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     sheet = workBook.Sheets[1];
                     sheet.Name = "事件记录";
-                    for (int i = 0; i < textBoxDescription.Lines.Length; i++)
-                    {
-                        sheet.Cells[i + 1, 1] = textBoxDescription.Lines[i];
-                    }
                     int tRow = 1;
                     sheet.Cells[tRow, "A"] = "仪器";
                     sheet.Cells[tRow, "B"] = "LANTADEX";
@@ -2210,22 +2206,19 @@ namespace WindowsFormsApplication2
                     if (tGasaNum != DataStore.GasNum)
                         DataShow = 0;
                     // dataShowTemp is a one-minute cursor that starts at the hour-floored
-                    // DataTimeSt. A record is plotted only when its minute equals the cursor, and
-                    // then the cursor moves on. When a record lies ahead of the cursor, a zero is
-                    // added for every minute up to the record's time. Records must be in time
-                    // order for this walk.
+                    // DataTimeSt. When a record lies ahead of the cursor, a zero is added for
+                    // every minute up to the record's time; then the record is plotted at its
+                    // minute and the cursor moves on. A record behind the cursor is skipped.
+                    // Records must be in time order for this walk.
+                    while (dataShowTemp < dataContentTemp)
+                    {
+                        chart1.Series[0].Points.AddXY(dataShowTemp.ToOADate(), 0);
+                        dataShowTemp = dataShowTemp.AddMinutes(1);
+                    }
                     if (dataShowTemp == dataContentTemp)
                     {
                         chart1.Series[0].Points.AddXY(dataShowTemp.ToOADate(), DataShow);
                         dataShowTemp = dataShowTemp.AddMinutes(1);
-                    }
-                    else
-                    {
-                        while (dataShowTemp < dataContentTemp)
-                        {
-                            chart1.Series[0].Points.AddXY(dataShowTemp.ToOADate(), 0);
-                            dataShowTemp = dataShowTemp.AddMinutes(1);
-                        }
                     }
                 }
             }
@@ -2932,10 +2925,9 @@ namespace WindowsFormsApplication2
                 else
                     tData = (float)(DataStore2.GasData * 22.4 / Gas_MW[DataStore2.GasNum]);
 
-                // The limit rises to the next multiple of 10 above the ppm value. 23.4 becomes 30
-                // (ceil(2.34) = 3), and 31.2 then becomes 40. The comparison truncates first, so
-                // 30.5 leaves a limit of 30 unchanged.
-                if ((int)tData > chartParaLocal.AxisYMax)
+                // The limit rises to the next multiple of 10 at or above the ppm value. 23.4
+                // becomes 30 (ceil(2.34) = 3), and 30.5 then becomes 40.
+                if (tData > chartParaLocal.AxisYMax)
                     chartParaLocal.AxisYMax = (int)Math.Ceiling(tData / 10) * 10;
             }
             // chartParaLocal always describes the data in ppm. ShowChart converts to mg/m3 when
