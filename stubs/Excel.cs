@@ -3,6 +3,7 @@
 // types and members that FormShow's Excel export calls: it keeps each sheet's cells in memory, and
 // SaveAs writes a real .xlsx through the NuGet package MiniExcel. Formatting settings are held,
 // not applied.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -124,7 +125,12 @@ namespace Microsoft.Office.Interop.Excel
                 Cell(RowIndex, ColumnIndex);
                 return new Range(cells);
             }
-            set { cells[Cell(RowIndex, ColumnIndex)] = value; }
+            set
+            {
+                // As in Excel, every number is held as a double.
+                TypeCode code = Convert.GetTypeCode(value);
+                cells[Cell(RowIndex, ColumnIndex)] = code >= TypeCode.SByte && code <= TypeCode.Decimal ? Convert.ToDouble(value) : value;
+            }
         }
 
         private static (int Row, int Column) Cell(object row, object column)
