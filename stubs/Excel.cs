@@ -71,7 +71,7 @@ namespace Microsoft.Office.Interop.Excel
             active = sheets[0];
         }
 
-        public int Count { get { return sheets.Count; } }
+        internal int Count { get { return sheets.Count; } }
 
         public Worksheet this[int Index] { get { return sheets[Index - 1]; } }
 
@@ -120,11 +120,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public object this[object RowIndex, object ColumnIndex]
         {
-            get
-            {
-                Cell(RowIndex, ColumnIndex);
-                return new Range(cells);
-            }
+            // The range of one cell, which holds its formatting settings.
+            get { return new Range(cells); }
             set
             {
                 // As in Excel, every number is held as a double.
