@@ -1901,202 +1901,227 @@ namespace WindowsFormsApplication2
                 case 3:///保存文本文件
                     // Encoding.Default is the system ANSI code page. The Chinese text in the boxes
                     // is written in that code page, not in UTF-8.
-                    StreamWriter tStreamWriter = new StreamWriter(tSendMsgPara.FileName, false, System.Text.Encoding.Default);
-                    tStreamWriter.WriteLine("***********************************************************");
-                    tStreamWriter.WriteLine("****************Configeration *****************************");
-                    tStreamWriter.WriteLine("***********************************************************");
-                    tStreamWriter.Write(textBoxDescription.Text);
-                    tStreamWriter.WriteLine("");
-                    tStreamWriter.WriteLine("***********************************************************");
-                    tStreamWriter.WriteLine("****************Event Recent*******************************");
-                    tStreamWriter.WriteLine("***********************************************************");
-                    tStreamWriter.Write(textBoxRecEvent.Text);
-                    tStreamWriter.WriteLine("");
-                    tStreamWriter.WriteLine("***********************************************************");
-                    tStreamWriter.WriteLine("****************Data Recent *******************************");
-                    tStreamWriter.WriteLine("***********************************************************");
-                    tStreamWriter.Write(textBoxRecData.Text);
-                    tStreamWriter.Flush();
-                    tStreamWriter.Close();
+                    try
+                    {
+                        StreamWriter tStreamWriter = new StreamWriter(tSendMsgPara.FileName, false, System.Text.Encoding.Default);
+                        tStreamWriter.WriteLine("***********************************************************");
+                        tStreamWriter.WriteLine("****************Configeration *****************************");
+                        tStreamWriter.WriteLine("***********************************************************");
+                        tStreamWriter.Write(textBoxDescription.Text);
+                        tStreamWriter.WriteLine("");
+                        tStreamWriter.WriteLine("***********************************************************");
+                        tStreamWriter.WriteLine("****************Event Recent*******************************");
+                        tStreamWriter.WriteLine("***********************************************************");
+                        tStreamWriter.Write(textBoxRecEvent.Text);
+                        tStreamWriter.WriteLine("");
+                        tStreamWriter.WriteLine("***********************************************************");
+                        tStreamWriter.WriteLine("****************Data Recent *******************************");
+                        tStreamWriter.WriteLine("***********************************************************");
+                        tStreamWriter.Write(textBoxRecData.Text);
+                        tStreamWriter.Flush();
+                        tStreamWriter.Close();
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("错误：文件保存失败");
+                    }
                     break;
                 case 4://保存图像文件
-                    chart1.SaveImage(tSendMsgPara.FileName, ChartImageFormat.Png);
+                    try
+                    {
+                        chart1.SaveImage(tSendMsgPara.FileName, ChartImageFormat.Png);
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("错误：文件保存失败");
+                    }
                     break;
                 case 5://保存Excel文件
                     Excel.Application app = new Excel.Application();
                     app.Visible = false;
-                    Excel.Workbook workBook = app.Workbooks.Add(System.Reflection.Missing.Value);
-                    Excel.Worksheet sheet = null;
-                    // Sheets is 1-based, so index 1 is the first sheet of the new workbook.
-                    sheet =workBook.Sheets[1];
-                    sheet.Name = "配置信息";
-                    for (int i = 0; i < textBoxDescription.Lines.Length; i++)
+                    try
                     {
-                        sheet.Cells[i + 1, 1] = textBoxDescription.Lines[i];
-                    }
+                        Excel.Workbook workBook = app.Workbooks.Add(System.Reflection.Missing.Value);
+                        Excel.Worksheet sheet = null;
+                        // Sheets is 1-based, so index 1 is the first sheet of the new workbook.
+                        sheet =workBook.Sheets[1];
+                        sheet.Name = "配置信息";
+                        for (int i = 0; i < textBoxDescription.Lines.Length; i++)
+                        {
+                            sheet.Cells[i + 1, 1] = textBoxDescription.Lines[i];
+                        }
                     
-                    // With no Before or After argument, Excel inserts the new sheet in front of
-                    // the active one and activates it. Sheets[1] is therefore the sheet just
-                    // added, and the tabs end up ordered 数据记录, 事件记录, 配置信息.
-                    workBook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    sheet = workBook.Sheets[1];
-                    sheet.Name = "事件记录";
-                    int tRow = 1;
-                    sheet.Cells[tRow, "A"] = "仪器";
-                    sheet.Cells[tRow, "B"] = "LANTADEX";
-                    sheet.Cells[tRow, "E"] = "设备编号";
-                    sheet.Cells[tRow, "F"] = DataConfig.addres;
-                    tRow++;
-                    sheet.Cells[tRow, "A"] = "数据点";
-                    sheet.Cells[tRow, "B"] = DataEventList.Count;
-                    tRow++;
-                    sheet.Cells[tRow, "A"] = "开始于";
-                    // First and Last throw when the event list is empty. Here that exception is
-                    // not caught, because this handler has no try block.
-                    Alarm_DataTypeDef tEventRecSt = DataEventList.First();
-                    string str = "";
-                    str = tEventRecSt.Date.Year.ToString() + "年" + tEventRecSt.Date.Month.ToString() + "月" + tEventRecSt.Date.Date.ToString() + "日" + tEventRecSt.Time.Hours.ToString() + ":" + tEventRecSt.Time.Minutes.ToString();
-                    sheet.Cells[tRow, "B"] = str;
-                    sheet.Cells[tRow, "E"] = "结束于";
-                    tEventRecSt = DataEventList.Last();
-                    str = tEventRecSt.Date.Year.ToString() + "年" + tEventRecSt.Date.Month.ToString() + "月" + tEventRecSt.Date.Date.ToString() + "日" + tEventRecSt.Time.Hours.ToString() + ":" + tEventRecSt.Time.Minutes.ToString();
-                    sheet.Cells[tRow, "F"] = str;
-                    tRow++;
-                    sheet.Cells[tRow, "A"] = "索引";
-                    sheet.Cells[tRow, "B"] = "年";
-                    sheet.Cells[tRow, "C"] = "月";
-                    sheet.Cells[tRow, "D"] = "日";
-                    sheet.Cells[tRow, "E"] = "时";
-                    sheet.Cells[tRow, "F"] = "分";
-                    sheet.Cells[tRow, "G"] = "事件";
-                    sheet.Cells[tRow, "H"] = "数据";
-                    sheet.Cells[tRow, "I"] = "阈值";
-                    foreach (Alarm_DataTypeDef DataEventRec in DataEventList)
-                    {
-                        Alarm_DataTypeDef alarm_DataRecord = DataEventRec;
+                        // With no Before or After argument, Excel inserts the new sheet in front of
+                        // the active one and activates it. Sheets[1] is therefore the sheet just
+                        // added, and the tabs end up ordered 数据记录, 事件记录, 配置信息.
+                        workBook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                        sheet = workBook.Sheets[1];
+                        sheet.Name = "事件记录";
+                        int tRow = 1;
+                        sheet.Cells[tRow, "A"] = "仪器";
+                        sheet.Cells[tRow, "B"] = "LANTADEX";
+                        sheet.Cells[tRow, "E"] = "设备编号";
+                        sheet.Cells[tRow, "F"] = DataConfig.addres;
                         tRow++;
-                        sheet.Cells[tRow, "A"] = alarm_DataRecord.num;
-                        // Record years are stored as an offset from 2000, so a stored 21 is
-                        // written as 2021.
-                        sheet.Cells[tRow, "B"] = 2000 + alarm_DataRecord.Date.Year;
-                        sheet.Cells[tRow, "C"] = alarm_DataRecord.Date.Month;
-                        sheet.Cells[tRow, "D"] = alarm_DataRecord.Date.Date;
-                        sheet.Cells[tRow, "E"] = alarm_DataRecord.Time.Hours;
-                        sheet.Cells[tRow, "F"] = alarm_DataRecord.Time.Minutes;
-                        switch (alarm_DataRecord.type)
+                        sheet.Cells[tRow, "A"] = "数据点";
+                        sheet.Cells[tRow, "B"] = DataEventList.Count;
+                        tRow++;
+                        sheet.Cells[tRow, "A"] = "开始于";
+                        // First and Last throw when the event list is empty. That exception ends the
+                        // export with the message below, and Excel is still quit.
+                        Alarm_DataTypeDef tEventRecSt = DataEventList.First();
+                        string str = "";
+                        str = tEventRecSt.Date.Year.ToString() + "年" + tEventRecSt.Date.Month.ToString() + "月" + tEventRecSt.Date.Date.ToString() + "日" + tEventRecSt.Time.Hours.ToString() + ":" + tEventRecSt.Time.Minutes.ToString();
+                        sheet.Cells[tRow, "B"] = str;
+                        sheet.Cells[tRow, "E"] = "结束于";
+                        tEventRecSt = DataEventList.Last();
+                        str = tEventRecSt.Date.Year.ToString() + "年" + tEventRecSt.Date.Month.ToString() + "月" + tEventRecSt.Date.Date.ToString() + "日" + tEventRecSt.Time.Hours.ToString() + ":" + tEventRecSt.Time.Minutes.ToString();
+                        sheet.Cells[tRow, "F"] = str;
+                        tRow++;
+                        sheet.Cells[tRow, "A"] = "索引";
+                        sheet.Cells[tRow, "B"] = "年";
+                        sheet.Cells[tRow, "C"] = "月";
+                        sheet.Cells[tRow, "D"] = "日";
+                        sheet.Cells[tRow, "E"] = "时";
+                        sheet.Cells[tRow, "F"] = "分";
+                        sheet.Cells[tRow, "G"] = "事件";
+                        sheet.Cells[tRow, "H"] = "数据";
+                        sheet.Cells[tRow, "I"] = "阈值";
+                        foreach (Alarm_DataTypeDef DataEventRec in DataEventList)
                         {
-                            case 1:
-                                str = "电池电压低";
-                                break;
-                            case 2:
-                                str = "气泵故障";
-                                break;
-                            case 3:
-                                str = "气体高报";
-                                break;
-                            case 4:
-                                str = "气体低报";
-                                break;
-                            case 5:
-                                str = "传感器故障";
-                                break;
-                                default: 
-                                str="            "; 
+                            Alarm_DataTypeDef alarm_DataRecord = DataEventRec;
+                            tRow++;
+                            sheet.Cells[tRow, "A"] = alarm_DataRecord.num;
+                            // Record years are stored as an offset from 2000, so a stored 21 is
+                            // written as 2021.
+                            sheet.Cells[tRow, "B"] = 2000 + alarm_DataRecord.Date.Year;
+                            sheet.Cells[tRow, "C"] = alarm_DataRecord.Date.Month;
+                            sheet.Cells[tRow, "D"] = alarm_DataRecord.Date.Date;
+                            sheet.Cells[tRow, "E"] = alarm_DataRecord.Time.Hours;
+                            sheet.Cells[tRow, "F"] = alarm_DataRecord.Time.Minutes;
+                            switch (alarm_DataRecord.type)
+                            {
+                                case 1:
+                                    str = "电池电压低";
                                     break;
+                                case 2:
+                                    str = "气泵故障";
+                                    break;
+                                case 3:
+                                    str = "气体高报";
+                                    break;
+                                case 4:
+                                    str = "气体低报";
+                                    break;
+                                case 5:
+                                    str = "传感器故障";
+                                    break;
+                                    default: 
+                                    str="            "; 
+                                        break;
 
+                            }
+                            sheet.Cells[tRow, "G"] = str;
+                            // Reading and threshold columns are filled only for gas high and low
+                            // alarms.
+                            if ((alarm_DataRecord.type == 3) || (alarm_DataRecord.type == 4))
+                            {
+                                sheet.Cells[tRow, "H"] = alarm_DataRecord.curData;
+                                sheet.Cells[tRow, "I"] = alarm_DataRecord.setData;
+                            }
                         }
-                        sheet.Cells[tRow, "G"] = str;
-                        // Reading and threshold columns are filled only for gas high and low
-                        // alarms.
-                        if ((alarm_DataRecord.type == 3) || (alarm_DataRecord.type == 4))
-                        {
-                            sheet.Cells[tRow, "H"] = alarm_DataRecord.curData;
-                            sheet.Cells[tRow, "I"] = alarm_DataRecord.setData;
-                        }
-                    }
 
-                    workBook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    sheet = workBook.Sheets[1];
-                    sheet.Name = "数据记录";
-                    sheet.Columns.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
-                    tRow = 1;
-                    sheet.Cells[tRow, "A"] = "仪器";
-                    sheet.Cells[tRow, "B"] = "LANTADEX";
-                    sheet.Cells[tRow, "G"] = "设备编号";
-                    sheet.Cells[tRow, "H"] = DataConfig.addres;
-                    tRow++;
-                    sheet.Cells[tRow, "A"] = "数据点";
-                    sheet.Cells[tRow, "B"] = DataRecList.Count;
-                    sheet.Cells[tRow, "G"] = "采样周期（分）";
-                    sheet.Cells[tRow, "H"] = DataConfig.storetime;
-                    tRow++;
-                    sheet.Cells[tRow, "A"] = "开始于";
-                    // The same applies to the data list: an empty DataRecList makes First throw.
-                    Store_DataTypeDef tDataRecSt = DataRecList.First();
-                    str = tDataRecSt.Date.Year.ToString() + "年" + tDataRecSt.Date.Month.ToString() + "月" + tDataRecSt.Date.Date.ToString() + "日" + tDataRecSt.Time.Hours.ToString() + ":" + tDataRecSt.Time.Minutes.ToString();
-                    sheet.Cells[tRow, "B"] = str;
-                    sheet.Cells[tRow, "G"] = "结束于";
-                    tDataRecSt = DataRecList.Last();
-                    str = tDataRecSt.Date.Year.ToString() + "年" + tDataRecSt.Date.Month.ToString() + "月" + tDataRecSt.Date.Date.ToString() + "日" + tDataRecSt.Time.Hours.ToString() + ":" + tDataRecSt.Time.Minutes.ToString();
-                    sheet.Cells[tRow, "H"] = str;
-                    tRow++;
-
-                    sheet.Cells[tRow, "A"] = "索引";
-                    sheet.Cells[tRow, "B"] = "年";
-                    sheet.Cells[tRow, "C"] = "月";
-                    sheet.Cells[tRow, "D"] = "日";
-                    sheet.Cells[tRow, "E"] = "时";
-                    sheet.Cells[tRow, "F"] = "分";
-                    sheet.Cells[tRow, "G"] = "气体";
-                    sheet.Cells[tRow, "H"] = "测量值";
-                    sheet.Cells[tRow, "I"] = "单位";
-                    sheet.Cells[tRow, "J"] = "用户编号";
-                    sheet.Cells[tRow, "K"] = "现场编号";
-
-                    foreach (Store_DataTypeDef DataRec in DataRecList)
-                    {
-                        Store_DataTypeDef DataStore = DataRec;
+                        workBook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                        sheet = workBook.Sheets[1];
+                        sheet.Name = "数据记录";
+                        sheet.Columns.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
+                        tRow = 1;
+                        sheet.Cells[tRow, "A"] = "仪器";
+                        sheet.Cells[tRow, "B"] = "LANTADEX";
+                        sheet.Cells[tRow, "G"] = "设备编号";
+                        sheet.Cells[tRow, "H"] = DataConfig.addres;
                         tRow++;
-                        sheet.Cells[tRow, "A"] = DataStore.index;
-                        sheet.Cells[tRow, "B"] = 2000 + DataStore.Date.Year;
-                        sheet.Cells[tRow, "C"] = DataStore.Date.Month;
-                        sheet.Cells[tRow, "D"] = DataStore.Date.Date;
-                        sheet.Cells[tRow, "E"] = DataStore.Time.Hours;
-                        sheet.Cells[tRow, "F"] = DataStore.Time.Minutes;
-                        // GasNum must index Gas_CH, or this throws in the middle of filling the
-                        // sheet.
-                        sheet.Cells[tRow, "G"] = Gas_CH[DataStore.GasNum];
-                        sheet.Cells[tRow, "H"] = DataStore.GasData;
-                        //设置小数位数为2位(不够补0)
-                        (sheet.Range["H" + tRow.ToString(), Missing.Value] as Excel.Range).NumberFormat = "0.00"; 
-                        if (DataStore.unit == 0)
-                        {
-                            str = "ppm";
-                        }
-                        else
-                        {
-                            str = "mg/m3";
-                        }
-                        sheet.Cells[tRow, "I"] = str;
-                        sheet.Cells[tRow, "J"] = DataStore.User_ID;
-                        sheet.Cells[tRow, "K"] = DataStore.Site_ID;
-                    }
+                        sheet.Cells[tRow, "A"] = "数据点";
+                        sheet.Cells[tRow, "B"] = DataRecList.Count;
+                        sheet.Cells[tRow, "G"] = "采样周期（分）";
+                        sheet.Cells[tRow, "H"] = DataConfig.storetime;
+                        tRow++;
+                        sheet.Cells[tRow, "A"] = "开始于";
+                        // The same applies to the data list: an empty DataRecList makes First throw.
+                        Store_DataTypeDef tDataRecSt = DataRecList.First();
+                        str = tDataRecSt.Date.Year.ToString() + "年" + tDataRecSt.Date.Month.ToString() + "月" + tDataRecSt.Date.Date.ToString() + "日" + tDataRecSt.Time.Hours.ToString() + ":" + tDataRecSt.Time.Minutes.ToString();
+                        sheet.Cells[tRow, "B"] = str;
+                        sheet.Cells[tRow, "G"] = "结束于";
+                        tDataRecSt = DataRecList.Last();
+                        str = tDataRecSt.Date.Year.ToString() + "年" + tDataRecSt.Date.Month.ToString() + "月" + tDataRecSt.Date.Date.ToString() + "日" + tDataRecSt.Time.Hours.ToString() + ":" + tDataRecSt.Time.Minutes.ToString();
+                        sheet.Cells[tRow, "H"] = str;
+                        tRow++;
 
-                    // The old file is removed first, so that SaveAs always writes a new file at
-                    // this path.
-                    if (File.Exists(tSendMsgPara.FileName))
-                    {
-                        File.Delete(tSendMsgPara.FileName);
+                        sheet.Cells[tRow, "A"] = "索引";
+                        sheet.Cells[tRow, "B"] = "年";
+                        sheet.Cells[tRow, "C"] = "月";
+                        sheet.Cells[tRow, "D"] = "日";
+                        sheet.Cells[tRow, "E"] = "时";
+                        sheet.Cells[tRow, "F"] = "分";
+                        sheet.Cells[tRow, "G"] = "气体";
+                        sheet.Cells[tRow, "H"] = "测量值";
+                        sheet.Cells[tRow, "I"] = "单位";
+                        sheet.Cells[tRow, "J"] = "用户编号";
+                        sheet.Cells[tRow, "K"] = "现场编号";
+
+                        foreach (Store_DataTypeDef DataRec in DataRecList)
+                        {
+                            Store_DataTypeDef DataStore = DataRec;
+                            tRow++;
+                            sheet.Cells[tRow, "A"] = DataStore.index;
+                            sheet.Cells[tRow, "B"] = 2000 + DataStore.Date.Year;
+                            sheet.Cells[tRow, "C"] = DataStore.Date.Month;
+                            sheet.Cells[tRow, "D"] = DataStore.Date.Date;
+                            sheet.Cells[tRow, "E"] = DataStore.Time.Hours;
+                            sheet.Cells[tRow, "F"] = DataStore.Time.Minutes;
+                            // GasNum must index Gas_CH, or this throws in the middle of filling the
+                            // sheet.
+                            sheet.Cells[tRow, "G"] = Gas_CH[DataStore.GasNum];
+                            sheet.Cells[tRow, "H"] = DataStore.GasData;
+                            //设置小数位数为2位(不够补0)
+                            (sheet.Range["H" + tRow.ToString(), Missing.Value] as Excel.Range).NumberFormat = "0.00"; 
+                            if (DataStore.unit == 0)
+                            {
+                                str = "ppm";
+                            }
+                            else
+                            {
+                                str = "mg/m3";
+                            }
+                            sheet.Cells[tRow, "I"] = str;
+                            sheet.Cells[tRow, "J"] = DataStore.User_ID;
+                            sheet.Cells[tRow, "K"] = DataStore.Site_ID;
+                        }
+
+                        // The old file is removed first, so that SaveAs always writes a new file at
+                        // this path.
+                        if (File.Exists(tSendMsgPara.FileName))
+                        {
+                            File.Delete(tSendMsgPara.FileName);
+                        }
+                        // xlNoChange keeps the workbook's access mode. The remaining arguments use
+                        // Excel's defaults.
+                        workBook.SaveAs(tSendMsgPara.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                        workBook.Close(Missing.Value, Missing.Value, Missing.Value);
+                        sheet = null;
+                        workBook = null;
                     }
-                    // xlNoChange keeps the workbook's access mode. The remaining arguments use
-                    // Excel's defaults.
-                    workBook.SaveAs(tSendMsgPara.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    workBook.Close(Missing.Value, Missing.Value, Missing.Value);
-                    sheet = null;
-                    workBook = null;
-                    // Quit closes the hidden Excel instance that was started for this export.
-                    app.Quit();
-                    app = null;
+                    catch (Exception)
+                    {
+                        MessageBox.Show("错误：文件保存失败");
+                    }
+                    finally
+                    {
+                        // Quit closes the hidden Excel instance that was started for this export, also
+                        // when the export fails.
+                        app.Quit();
+                        app = null;
+                    }
                     break;
         
             }   

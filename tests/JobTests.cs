@@ -58,11 +58,8 @@ namespace Tests
             string loaded = Description.Text;
             string bad = FilePath("bad.dat");
             File.WriteAllBytes(bad, Encoding.ASCII.GetBytes("DEV Config 122".PadRight(1024)));
-            bool refused = false;
 
-            WhileShown<Form>(() => Send(1, bad), message => { refused = true; message.Close(); });
-
-            Assert.True(refused);
+            Assert.True(ShowsMessage(() => Send(1, bad)));
             Assert.Equal(loaded, Description.Text);
         }
 
@@ -140,6 +137,7 @@ namespace Tests
             int events = text.IndexOf(Find<TextBox>(Show, "textBoxRecEvent").Text);
             int data = text.IndexOf(Find<TextBox>(Show, "textBoxRecData").Text);
             Assert.True(0 < configuration && configuration < events && events < data, text);
+            Assert.True(ShowsMessage(() => Send(3, FilePath("missing/out.txt"))));
         }
 
         [Fact]
@@ -164,6 +162,7 @@ namespace Tests
                 }
                 Assert.True(green > 100, green.ToString());
             }
+            Assert.True(ShowsMessage(() => Send(4, FilePath("missing/chart.png"))));
         }
 
         [Fact]
@@ -208,6 +207,7 @@ namespace Tests
             Assert.Equal(new object[] { 2.0, 2021.0, 5.0, 12.0, 11.0, 0.0, "电池电压低", null, null }, events[5].Values);
 
             Assert.Equal(Description.Lines, Rows(path, "配置信息").Select(row => row["A"] ?? ""));
+            Assert.True(ShowsMessage(() => Send(5, FilePath("missing/out.xlsx"))));
         }
 
         private static List<IDictionary<string, object>> Rows(string path, string sheet)

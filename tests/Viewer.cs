@@ -99,12 +99,28 @@ namespace Tests
                 }
             };
             timer.Start();
-            show();
-            timer.Dispose();
+            try
+            {
+                show();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             if (failure != null)
             {
                 throw failure;
             }
+        }
+
+        /// <summary>
+        /// Whether act shows a message box, which is then closed.
+        /// </summary>
+        internal static bool ShowsMessage(Action act)
+        {
+            bool shown = false;
+            WhileShown<Form>(act, message => { shown = true; message.Close(); });
+            return shown;
         }
 
         public void Dispose()
