@@ -161,20 +161,21 @@ namespace WindowsFormsApplication2
 
             if (!checkBoxAXisY.Checked)
             {
-                // The typed range is kept only if the maximum is at least the minimum plus 10. For
-                // example, min 0 with max 5 is rejected, while min 0 with max 10 is kept. On
+                // The typed range is kept only if both fields hold whole numbers and the maximum is
+                // at least the minimum plus 10. For example, min 0 with max 5 is rejected, while
+                // min 0 with max 10 is kept, and an empty or non-numeric field is rejected too. On
                 // rejection the default box is re-ticked and a message is shown, but the method
-                // still goes on and raises the event. Convert.ToInt32 throws FormatException on
-                // empty or non-numeric text.
-                if (Convert.ToInt32(textBoxYMax.Text) < Convert.ToInt32(textBoxYMin.Text) + 10)
+                // still goes on and raises the event.
+                int tYMax, tYMin;
+                if (!int.TryParse(textBoxYMax.Text, out tYMax) || !int.TryParse(textBoxYMin.Text, out tYMin) || tYMax < tYMin + 10)
                 {
                     checkBoxAXisY.Checked = true;
                     MessageBox.Show("Y轴最大值无效");
                 }
                 else
                 {
-                    GraphParaLocal.AxisYMax = Convert.ToInt32(textBoxYMax.Text);
-                    GraphParaLocal.AxisYMin = Convert.ToInt32(textBoxYMin.Text);
+                    GraphParaLocal.AxisYMax = tYMax;
+                    GraphParaLocal.AxisYMin = tYMin;
                 }
             }
             // This is written after the check, so a rejected range is recorded as the default

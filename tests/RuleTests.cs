@@ -52,6 +52,11 @@ namespace Tests
                 WhileShown<Form>(() => ok.PerformClick(), message => message.Close());
                 Assert.True(defaultRange.Checked);
                 Assert.Equal(new double[] { 0, 30 }, new[] { Area.AxisY.Minimum, Area.AxisY.Maximum });
+
+                defaultRange.Checked = false;
+                Find<TextBox>(graph, "textBoxYMax").Text = "";
+                Assert.True(ShowsMessage(() => ok.PerformClick()));
+                Assert.True(defaultRange.Checked);
                 Find<Button>(graph, "button2").PerformClick();
             });
         }
