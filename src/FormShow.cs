@@ -2346,7 +2346,7 @@ namespace WindowsFormsApplication2
 
         private void File_Config_Analyse(string filePath, int startIndex)
         {
-            FileStream fileStream = new FileStream(filePath, FileMode.Open);
+            FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             BinaryReader binaryReader = new BinaryReader(fileStream);
             byte[] ByteContent = new byte[Marshal.SizeOf(DataConfig)];
             int tStartIndex = startIndex;
@@ -2368,7 +2368,7 @@ namespace WindowsFormsApplication2
         /// </summary>
         private void File_Event_Analyse(string filePath, int startIndex, uint Size)
         {
-            FileStream fileStream = new FileStream(filePath, FileMode.Open);
+            FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             BinaryReader binaryReader = new BinaryReader(fileStream);
             Alarm_DataTypeDef Alarm = new Alarm_DataTypeDef();
             int tSize = Marshal.SizeOf(Alarm);
@@ -2395,7 +2395,7 @@ namespace WindowsFormsApplication2
 
         private void File_Data_Analyse(string filePath, int startIndex, uint Size)
         {
-            FileStream fileStream = new FileStream(filePath, FileMode.Open);
+            FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             BinaryReader binaryReader = new BinaryReader(fileStream);
                Store_DataTypeDef DataStore=new Store_DataTypeDef();
                int tSize = Marshal.SizeOf(DataStore);
@@ -2426,14 +2426,16 @@ namespace WindowsFormsApplication2
             // section from its own offset. Any exception from parsing or display ends in the
             // single message box below, so a bad header, a short section or an empty record list
             // all surface the same way.
-            FileStream fileStream = new FileStream(filePath, FileMode.Open);
-            BinaryReader binaryReader = new BinaryReader(fileStream);
+            FileStream fileStream = null;
             FILE_INFO fileInfor;
             char[] tTemp = new char[128];
             // 1024 is where the first section begins: eight header entries of 128 each.
             int tempIndex = 1024;
             try
             {
+                // The file is only read, so a read-only file opens too.
+                fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+                BinaryReader binaryReader = new BinaryReader(fileStream);
                 FileInforList.Clear();
                 for (int i = 0; i < 8; i++)
                 {
@@ -2468,9 +2470,7 @@ namespace WindowsFormsApplication2
                             tempIndex = tempIndex + (int)fileInfor.DataSize;
                     }
                 }
-                // The header reader must be closed before the section readers run.
-                // FileStream(path, FileMode.Open) opens for read/write and shares only reading, so
-                // a second open of the same file would fail while this one is still held.
+                // The header reader is closed before the section readers open the file again.
                 binaryReader.Dispose();
                 binaryReader.Close();
                 fileStream.Dispose();
@@ -2516,6 +2516,9 @@ namespace WindowsFormsApplication2
             }
             catch(Exception)
             {
+                // The header stream is closed here too when the header does not parse.
+                if (fileStream != null)
+                    fileStream.Dispose();
                 MessageBox.Show("错误：文件内容无效");
             }
         }

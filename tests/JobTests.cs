@@ -38,7 +38,12 @@ namespace Tests
         [Fact]
         public void OpeningAFileShowsItsConfigurationAndEnablesSaving()
         {
-            Open(Events, Records);
+            // Another program that reads the file does not keep it from opening.
+            string path = DatFile.Write(FilePath("data.dat"), Events, Records);
+            using (File.OpenRead(path))
+            {
+                Send(1, path);
+            }
 
             Assert.True(Description.Visible);
             Assert.Contains("设备编号：123456", Description.Text);
@@ -60,6 +65,7 @@ namespace Tests
             File.WriteAllBytes(bad, Encoding.ASCII.GetBytes("DEV Config 122".PadRight(1024)));
 
             Assert.True(ShowsMessage(() => Send(1, bad)));
+            Assert.True(ShowsMessage(() => Send(1, FilePath("missing.dat"))));
             Assert.Equal(loaded, Description.Text);
         }
 
