@@ -2350,15 +2350,21 @@ namespace WindowsFormsApplication2
             BinaryReader binaryReader = new BinaryReader(fileStream);
             byte[] ByteContent = new byte[Marshal.SizeOf(DataConfig)];
             int tStartIndex = startIndex;
-            // Reading and discarding startIndex bytes positions the reader at the start of the
-            // section.
-            binaryReader.ReadBytes(tStartIndex);
-            ByteContent = binaryReader.ReadBytes(Marshal.SizeOf(DataConfig));
-            DataConfig = (Data_Config_Struct)ByteToStruct(ByteContent, typeof(Data_Config_Struct));
-            binaryReader.Dispose();
-            binaryReader.Close();
-            fileStream.Dispose();
-            fileStream.Close();
+            try
+            {
+                // Reading and discarding startIndex bytes positions the reader at the start of the
+                // section.
+                binaryReader.ReadBytes(tStartIndex);
+                ByteContent = binaryReader.ReadBytes(Marshal.SizeOf(DataConfig));
+                DataConfig = (Data_Config_Struct)ByteToStruct(ByteContent, typeof(Data_Config_Struct));
+            }
+            finally
+            {
+                binaryReader.Dispose();
+                binaryReader.Close();
+                fileStream.Dispose();
+                fileStream.Close();
+            }
         }
 
         /// <summary>
@@ -2376,21 +2382,27 @@ namespace WindowsFormsApplication2
             int tStartIndex = startIndex;
 
             DataEventList.Clear();
-            binaryReader.ReadBytes(tStartIndex);
-            do
+            try
             {
-                ByteContent = binaryReader.ReadBytes(tSize);
-                // If the file ends early, ReadBytes returns fewer bytes and ByteToStruct returns
-                // null. Unboxing null into the struct then throws NullReferenceException, which
-                // reaches the catch in DatFileAnalyse.
-                Alarm = (Alarm_DataTypeDef)ByteToStruct(ByteContent, typeof(Alarm_DataTypeDef));
-                DataEventList.Add(Alarm);
-                tStartIndex = tStartIndex + tSize;
-            } while (tStartIndex < startIndex + Size);
-            binaryReader.Dispose();
-            binaryReader.Close();
-            fileStream.Dispose() ;
-            fileStream.Close();
+                binaryReader.ReadBytes(tStartIndex);
+                do
+                {
+                    ByteContent = binaryReader.ReadBytes(tSize);
+                    // If the file ends early, ReadBytes returns fewer bytes and ByteToStruct returns
+                    // null. Unboxing null into the struct then throws NullReferenceException, which
+                    // reaches the catch in DatFileAnalyse.
+                    Alarm = (Alarm_DataTypeDef)ByteToStruct(ByteContent, typeof(Alarm_DataTypeDef));
+                    DataEventList.Add(Alarm);
+                    tStartIndex = tStartIndex + tSize;
+                } while (tStartIndex < startIndex + Size);
+            }
+            finally
+            {
+                binaryReader.Dispose();
+                binaryReader.Close();
+                fileStream.Dispose() ;
+                fileStream.Close();
+            }
         }
 
         private void File_Data_Analyse(string filePath, int startIndex, uint Size)
@@ -2403,21 +2415,27 @@ namespace WindowsFormsApplication2
             int tStartIndex = startIndex;
 
             DataRecList.Clear();
-            binaryReader.ReadBytes(tStartIndex);
-            // Unlike the event reader, this checks before reading, so a Size of 0 leaves
-            // DataRecList empty. The later First() calls then throw into the catch in
-            // DatFileAnalyse.
-            while(tStartIndex < (startIndex + Size))
+            try
             {
-                ByteContent = binaryReader.ReadBytes(tSize);
-                DataStore = (Store_DataTypeDef)ByteToStruct(ByteContent, typeof(Store_DataTypeDef));
-                DataRecList.Add(DataStore);
-                tStartIndex = tStartIndex + tSize;
-            } 
-            binaryReader.Dispose();
-            binaryReader.Close();
-            fileStream.Dispose();
-            fileStream.Close();
+                binaryReader.ReadBytes(tStartIndex);
+                // Unlike the event reader, this checks before reading, so a Size of 0 leaves
+                // DataRecList empty. The later First() calls then throw into the catch in
+                // DatFileAnalyse.
+                while(tStartIndex < (startIndex + Size))
+                {
+                    ByteContent = binaryReader.ReadBytes(tSize);
+                    DataStore = (Store_DataTypeDef)ByteToStruct(ByteContent, typeof(Store_DataTypeDef));
+                    DataRecList.Add(DataStore);
+                    tStartIndex = tStartIndex + tSize;
+                } 
+            }
+            finally
+            {
+                binaryReader.Dispose();
+                binaryReader.Close();
+                fileStream.Dispose();
+                fileStream.Close();
+            }
         }
 
         private void DatFileAnalyse(string filePath)
