@@ -124,13 +124,13 @@ namespace WindowsFormsApplication2
             //X轴
             if (checkBoxAxisX.Checked)
             {
-                textBoxYearSt.Text = "20" + transParas.GraphPara.DataSt.Year.ToString();
+                textBoxYearSt.Text = (2000 + transParas.GraphPara.DataSt.Year).ToString();
                 textBoxMonthSt.Text = transParas.GraphPara.DataSt.Month.ToString();
                 textBoxDaySt.Text = transParas.GraphPara.DataSt.Date.ToString();
                 textBoxHourSt.Text = transParas.GraphPara.TimeSt.Hours.ToString();
                 textBoxMinSt.Text = transParas.GraphPara.TimeSt.Minutes.ToString();
 
-                textBoxYearEnd.Text = "20" + transParas.GraphPara.DataEnd.Year.ToString();
+                textBoxYearEnd.Text = (2000 + transParas.GraphPara.DataEnd.Year).ToString();
                 textBoxMonthEnd.Text = transParas.GraphPara.DataEnd.Month.ToString();
                 textBoxDayEnd.Text = transParas.GraphPara.DataEnd.Date.ToString();
                 textBoxHourEnd.Text = transParas.GraphPara.TimeEnd.Hours.ToString();
