@@ -49,7 +49,7 @@ namespace Tests
                 Assert.Equal(new double[] { 5, 15 }, new[] { Area.AxisY.Minimum, Area.AxisY.Maximum });
 
                 Find<TextBox>(graph, "textBoxYMax").Text = "14";
-                WhileShown<Form>(() => ok.PerformClick(), message => message.Close());
+                Assert.True(ShowsMessage(() => ok.PerformClick()));
                 Assert.True(defaultRange.Checked);
                 Assert.Equal(new double[] { 0, 30 }, new[] { Area.AxisY.Minimum, Area.AxisY.Maximum });
 
