@@ -17,9 +17,6 @@ namespace WindowsFormsApplication2
         public event ShowChartEventHandler FormShowEvent;
         public delegate void ShowChartEventHandler(object sender, FormShowEventArgs e);
         /// <summary>
-        ///第1步：结构体定义
-        /// </summary>
-        /// <summary>
         ///文件信息结构体
         /// </summary>
         private struct FILE_INFO
