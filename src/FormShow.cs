@@ -1939,9 +1939,8 @@ namespace WindowsFormsApplication2
                     try
                     {
                         Excel.Workbook workBook = app.Workbooks.Add(System.Reflection.Missing.Value);
-                        Excel.Worksheet sheet = null;
                         // Sheets is 1-based, so index 1 is the first sheet of the new workbook.
-                        sheet =workBook.Sheets[1];
+                        Excel.Worksheet sheet = workBook.Sheets[1];
                         sheet.Name = "配置信息";
                         for (int i = 0; i < textBoxDescription.Lines.Length; i++)
                         {
@@ -1967,8 +1966,7 @@ namespace WindowsFormsApplication2
                         // First and Last throw when the event list is empty. That exception ends the
                         // export with the message below, and Excel is still quit.
                         Alarm_DataTypeDef tEventRecSt = DataEventList.First();
-                        string str = "";
-                        str = tEventRecSt.Date.Year.ToString() + "年" + tEventRecSt.Date.Month.ToString() + "月" + tEventRecSt.Date.Date.ToString() + "日" + tEventRecSt.Time.Hours.ToString() + ":" + tEventRecSt.Time.Minutes.ToString();
+                        string str = tEventRecSt.Date.Year.ToString() + "年" + tEventRecSt.Date.Month.ToString() + "月" + tEventRecSt.Date.Date.ToString() + "日" + tEventRecSt.Time.Hours.ToString() + ":" + tEventRecSt.Time.Minutes.ToString();
                         sheet.Cells[tRow, "B"] = str;
                         sheet.Cells[tRow, "E"] = "结束于";
                         tEventRecSt = DataEventList.Last();
@@ -1984,9 +1982,8 @@ namespace WindowsFormsApplication2
                         sheet.Cells[tRow, "G"] = "事件";
                         sheet.Cells[tRow, "H"] = "数据";
                         sheet.Cells[tRow, "I"] = "阈值";
-                        foreach (Alarm_DataTypeDef DataEventRec in DataEventList)
+                        foreach (Alarm_DataTypeDef alarm_DataRecord in DataEventList)
                         {
-                            Alarm_DataTypeDef alarm_DataRecord = DataEventRec;
                             tRow++;
                             sheet.Cells[tRow, "A"] = alarm_DataRecord.num;
                             // Record years are stored as an offset from 2000, so a stored 21 is
@@ -2066,9 +2063,8 @@ namespace WindowsFormsApplication2
                         sheet.Cells[tRow, "J"] = "用户编号";
                         sheet.Cells[tRow, "K"] = "现场编号";
 
-                        foreach (Store_DataTypeDef DataRec in DataRecList)
+                        foreach (Store_DataTypeDef DataStore in DataRecList)
                         {
-                            Store_DataTypeDef DataStore = DataRec;
                             tRow++;
                             sheet.Cells[tRow, "A"] = DataStore.index;
                             sheet.Cells[tRow, "B"] = 2000 + DataStore.Date.Year;
@@ -2183,7 +2179,6 @@ namespace WindowsFormsApplication2
                 chart1.ChartAreas[0].AxisX.Maximum = tDateTime.ToOADate();
             }
 
-            Axis chartAxisTemp = chart1.ChartAreas[0].AxisX;
             chart1.ChartAreas[0].AxisX.Title = "日期时间 (" + chartParaLocal.DataTimeSt.Year.ToString() + "-" + chartParaLocal.DataTimeEnd.Year.ToString() + ")";
             chart1.ChartAreas[0].AxisX.MajorGrid.Enabled = tGraphPara.Show_AxisX;
 
@@ -2203,9 +2198,8 @@ namespace WindowsFormsApplication2
                 DateTime dataShowTemp, dataContentTemp;
 
                 dataShowTemp = chartParaLocal.DataTimeSt;
-                foreach (Store_DataTypeDef DataRec in DataRecList)
+                foreach (Store_DataTypeDef DataStore in DataRecList)
                 {
-                    Store_DataTypeDef DataStore = DataRec;
                     // Seconds are dropped so record times fall on the same whole minutes as the
                     // cursor.
                     dataContentTemp = new DateTime(2000 + DataStore.Date.Year, DataStore.Date.Month, DataStore.Date.Date, DataStore.Time.Hours, DataStore.Time.Minutes, 0);
@@ -2330,8 +2324,7 @@ namespace WindowsFormsApplication2
             // NUL padding is turned into spaces because TrimEnd treats only white space as
             // trimmable, and '\0' is not white space. Without this step an unused entry would
             // never become empty.
-            char[] myString = new char[strSourse.Length];
-            myString = strSourse.ToCharArray();
+            char[] myString = strSourse.ToCharArray();
             for (int i = 0; i < strSourse.Length; i++)
             {
                 if (myString[i] == 0)
@@ -2346,12 +2339,11 @@ namespace WindowsFormsApplication2
             FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             BinaryReader binaryReader = new BinaryReader(fileStream);
             byte[] ByteContent = new byte[Marshal.SizeOf(DataConfig)];
-            int tStartIndex = startIndex;
             try
             {
                 // Reading and discarding startIndex bytes positions the reader at the start of the
                 // section.
-                binaryReader.ReadBytes(tStartIndex);
+                binaryReader.ReadBytes(startIndex);
                 ByteContent = binaryReader.ReadBytes(Marshal.SizeOf(DataConfig));
                 DataConfig = (Data_Config_Struct)ByteToStruct(ByteContent, typeof(Data_Config_Struct));
             }
@@ -2825,9 +2817,8 @@ namespace WindowsFormsApplication2
             TextLineList.Add(tStr);
             tStr = "===========================================================================";
             TextLineList.Add(tStr);
-            foreach (Alarm_DataTypeDef DataEventRec1 in DataEventList)
+            foreach (Alarm_DataTypeDef alarm_DataRecord in DataEventList)
             {
-                Alarm_DataTypeDef alarm_DataRecord = DataEventRec1;
                 tStr = null;
                 tUserID = alarm_DataRecord.num.ToString();
                 tStr += tUserID.PadRight(10);
@@ -2913,9 +2904,8 @@ namespace WindowsFormsApplication2
             TextLineList.Add(tStr);
             tStr = "=====================================================================================";
             TextLineList.Add(tStr);
-            foreach (Store_DataTypeDef DataStore1 in DataRecList)
+            foreach (Store_DataTypeDef DataRec in DataRecList)
             {
-                Store_DataTypeDef DataRec = DataStore1;
                 tStr = null;
                 tUserID = DataRec.index.ToString();
                 tStr += tUserID.PadRight(10);
@@ -2959,14 +2949,13 @@ namespace WindowsFormsApplication2
             chartParaLocal.DataEnd = DataStore.Date; chartParaLocal.TimeEnd = DataStore.Time;
             chartParaLocal.DataTimeEnd = new DateTime(2000 + DataStore.Date.Year, DataStore.Date.Month, DataStore.Date.Date, DataStore.Time.Hours, 0, 0).AddHours(1);
             chartParaLocal.AxisYMax = 0;
-            foreach (Store_DataTypeDef DataStore1 in DataRecList)
+            foreach (Store_DataTypeDef DataRec in DataRecList)
             {
-                Store_DataTypeDef DataStore2 = DataStore1;
                 float tData;
-                if (DataStore2.unit == 0)
-                    tData = DataStore2.GasData;
+                if (DataRec.unit == 0)
+                    tData = DataRec.GasData;
                 else
-                    tData = (float)(DataStore2.GasData * 22.4 / Gas_MW[DataStore2.GasNum]);
+                    tData = (float)(DataRec.GasData * 22.4 / Gas_MW[DataRec.GasNum]);
 
                 // The limit rises to the next multiple of 10 at or above the ppm value. 23.4
                 // becomes 30 (ceil(2.34) = 3), and 30.5 then becomes 40.
