@@ -2183,14 +2183,14 @@ namespace WindowsFormsApplication2
             chart1.ChartAreas[0].AxisX.MajorGrid.Enabled = tGraphPara.Show_AxisX;
 
             //show gas data
-            int tGasaNum = 0;
+            int tGasNum = 0;
             // When the default is requested, the first record's gas is shown.
             if (tGraphPara.GasTypeDefault == true)
-                tGasaNum = chartParaLocal.GasNum;
+                tGasNum = chartParaLocal.GasNum;
             else
-                tGasaNum = tGraphPara.GasNum;
+                tGasNum = tGraphPara.GasNum;
             // The series name is also the legend text, so it follows the gas being shown.
-            chart1.Series[0].Name = Gas_CH[tGasaNum];
+            chart1.Series[0].Name = Gas_CH[tGasNum];
 
             chart1.Series[0].Points.Clear();
             if (tGraphPara.Show_Gas)
@@ -2219,7 +2219,7 @@ namespace WindowsFormsApplication2
                     }
                     // Records for a gas other than the one being shown are plotted as 0, which
                     // keeps the one-point-per-minute spacing.
-                    if (tGasaNum != DataStore.GasNum)
+                    if (tGasNum != DataStore.GasNum)
                         DataShow = 0;
                     // dataShowTemp is a one-minute cursor that starts at the hour-floored
                     // DataTimeSt. When a record lies ahead of the cursor, a zero is added for
@@ -2319,13 +2319,13 @@ namespace WindowsFormsApplication2
             return bytes;
         }
 
-        private string stringNull2Space(string strSourse)
+        private string stringNull2Space(string strSource)
         {
             // NUL padding is turned into spaces because TrimEnd treats only white space as
             // trimmable, and '\0' is not white space. Without this step an unused entry would
             // never become empty.
-            char[] myString = strSourse.ToCharArray();
-            for (int i = 0; i < strSourse.Length; i++)
+            char[] myString = strSource.ToCharArray();
+            for (int i = 0; i < strSource.Length; i++)
             {
                 if (myString[i] == 0)
                     myString[i] = ' ';
@@ -2622,18 +2622,18 @@ namespace WindowsFormsApplication2
             TextLineList.Clear();
             string tStr = "仪    器：LANTADEX                       设备编号："; tStr += DataConfig.addres.ToString();
             TextLineList.Add(tStr);
-            string tUserID, tSiteId;
-            tUserID = DataConfig.User_ID.ToString();
-            tSiteId = DataConfig.Site_ID.ToString();
-            tStr = "用户编号：" + tUserID.PadRight(30) + "现场编号：" + tSiteId;
+            string tFirst, tSecond;
+            tFirst = DataConfig.User_ID.ToString();
+            tSecond = DataConfig.Site_ID.ToString();
+            tStr = "用户编号：" + tFirst.PadRight(30) + "现场编号：" + tSecond;
             TextLineList.Add(tStr);
-            tUserID = DataRecList.Count.ToString();
-            tSiteId = DataConfig.storetime.ToString();
-            tStr = "记录测量数据点：" + tUserID.PadRight(24) + "采样周期：" + tSiteId+"分";
+            tFirst = DataRecList.Count.ToString();
+            tSecond = DataConfig.storetime.ToString();
+            tStr = "记录测量数据点：" + tFirst.PadRight(24) + "采样周期：" + tSecond+"分";
             TextLineList.Add(tStr);
 
-            tUserID = DataEventList.Count.ToString();
-            tStr = "记录报警数据点：" + tUserID.PadRight(24);
+            tFirst = DataEventList.Count.ToString();
+            tStr = "记录报警数据点：" + tFirst.PadRight(24);
             TextLineList.Add(tStr);
 
             Alarm_DataTypeDef tAlarm = DataEventList.First();
@@ -2642,78 +2642,78 @@ namespace WindowsFormsApplication2
             // Dates are compared first, and times only when the dates are equal. The start shown
             // is the earlier of the first alarm and the first sample, and on an exact tie the
             // sample is used.
-            int cpmRet = comparaData(tAlarm.Date, tDataSample.Date);
-            int tCmpRet = comparaTime(tAlarm.Time, tDataSample.Time);
-            if (cpmRet < 0)
+            int tDateCmp = comparaData(tAlarm.Date, tDataSample.Date);
+            int tTimeCmp = comparaTime(tAlarm.Time, tDataSample.Time);
+            if (tDateCmp < 0)
             {
-                tUserID = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
+                tFirst = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
             }
-            else if(cpmRet == 0)
+            else if(tDateCmp == 0)
             {
-                if (tCmpRet < 0)
+                if (tTimeCmp < 0)
                 {
-                    tUserID = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
+                    tFirst = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
                 }
                 else
                 {
-                    tUserID = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
+                    tFirst = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
                 }
             }
             else
             {
-                tUserID = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
+                tFirst = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
             }
 
             tAlarm = DataEventList.Last(); 
             tDataSample =DataRecList.Last();
-            cpmRet = comparaData(tAlarm.Date, tDataSample.Date);
-            tCmpRet = comparaTime(tAlarm.Time, tDataSample.Time);
+            tDateCmp = comparaData(tAlarm.Date, tDataSample.Date);
+            tTimeCmp = comparaTime(tAlarm.Time, tDataSample.Time);
             // The end shown is the later of the last alarm and the last sample, and on an exact
             // tie the alarm is used.
-            if (cpmRet > 0)
+            if (tDateCmp > 0)
             {
-                tSiteId = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
+                tSecond = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
             }
-            else if (cpmRet == 0)
+            else if (tDateCmp == 0)
             {
-                if (tCmpRet >= 0)
+                if (tTimeCmp >= 0)
                 {
-                    tSiteId = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
+                    tSecond = tAlarm.Date.Year.ToString() + "年" + tAlarm.Date.Month.ToString() + "月" + tAlarm.Date.Date.ToString() + "日" + tAlarm.Time.Hours.ToString() + ":" + tAlarm.Time.Minutes.ToString();
                 }
                 else
                 {
-                    tSiteId = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
+                    tSecond = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
                 }
             }
             else
             {
-                tSiteId = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
+                tSecond = tDataSample.Date.Year.ToString() + "年" + tDataSample.Date.Month.ToString() + "月" + tDataSample.Date.Date.ToString() + "日" + tDataSample.Time.Hours.ToString() + ":" + tDataSample.Time.Minutes.ToString();
             }         
             // Years are stored as an offset from 2000, so "20" is written in front of the stored
             // value.
-            tStr = "开始于：20" + tUserID.PadRight(27) + "结束于：20" + tSiteId;          
+            tStr = "开始于：20" + tFirst.PadRight(27) + "结束于：20" + tSecond;          
             TextLineList.Add(tStr);
 
             tStr = "/===================================================================/";
             TextLineList.Add(tStr);
 
             if (DataConfig.unit == 0)
-                tUserID = "(ppm)";
+                tFirst = "(ppm)";
             else
-                tUserID = "(mg/m3)";
-            tSiteId = DataConfig.SetCF.ToString();
+                tFirst = "(mg/m3)";
+            tSecond = DataConfig.SetCF.ToString();
             // Gas_num indexes the 500-slot GasSet00. A number beyond Gas_CH.Length gives a null
             // name, and a number at or above 500 throws.
-            tStr = "气体类型：  " + GasSet00[DataConfig.Gas_num].Ch + tUserID + "        校正系数:"+tSiteId;
+            tStr = "气体类型：  " + GasSet00[DataConfig.Gas_num].Ch + tFirst + "        校正系数:"+tSecond;
             TextLineList.Add(tStr);
-            tUserID = DataConfig.highAlarm.ToString();
-            tStr = "高限警报值："+tUserID;           
+            tFirst = DataConfig.highAlarm.ToString();
+            tStr = "高限警报值："+tFirst;           
             TextLineList.Add(tStr);
-            tUserID = DataConfig.lowAlarm.ToString();
-            tStr = "低限警报值："+tUserID ;            
+            tFirst = DataConfig.lowAlarm.ToString();
+            tStr = "低限警报值："+tFirst ;            
             TextLineList.Add(tStr);
-            tUserID = DataConfig.GasRange.ToString();
-            tStr = "测量  范围：" + tUserID;
+            tFirst = DataConfig.GasRange.ToString();
+            tStr = "测量  范围：" + tFirst;
             TextLineList.Add(tStr);
             tStr = "/===================================================================/";
             TextLineList.Add(tStr);
@@ -2727,60 +2727,60 @@ namespace WindowsFormsApplication2
                 tStrTemp = tStrTemp + "mg/m3";
             // Calibration point 0 is always listed with a concentration of 0, and only its voltage
             // comes from the file.
-            tUserID = "0";
+            tFirst = "0";
             // Voltages are stored in units of 0.1 mV, as the label states.
-            tSiteId = DataConfig.cailGas_VoltageList0.ToString("d");
-            tStr = "校准点0：   浓度 " +tUserID.PadRight(6)+ tStrTemp + "      电压 " +tSiteId.PadRight(6)+ "*0.1mv   正常范围：20~100(mv)";
+            tSecond = DataConfig.cailGas_VoltageList0.ToString("d");
+            tStr = "校准点0：   浓度 " +tFirst.PadRight(6)+ tStrTemp + "      电压 " +tSecond.PadRight(6)+ "*0.1mv   正常范围：20~100(mv)";
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailGas_DensityList0.ToString("d");
-            tSiteId = DataConfig.cailGas_VoltageList1.ToString("d");
-            tStr = "校准点1：   浓度 " + tUserID.PadRight(6) + tStrTemp + "      电压 " + tSiteId.PadRight(6) + "*0.1mv";
+            tFirst = DataConfig.cailGas_DensityList0.ToString("d");
+            tSecond = DataConfig.cailGas_VoltageList1.ToString("d");
+            tStr = "校准点1：   浓度 " + tFirst.PadRight(6) + tStrTemp + "      电压 " + tSecond.PadRight(6) + "*0.1mv";
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailConc0.ToString("d");
-            tSiteId = DataConfig.measConc0.ToString();
-            tStr = "校正点1：   标气 " + tUserID.PadRight(6) + tStrTemp + "      测量 " + tSiteId.PadRight(6);
+            tFirst = DataConfig.cailConc0.ToString("d");
+            tSecond = DataConfig.measConc0.ToString();
+            tStr = "校正点1：   标气 " + tFirst.PadRight(6) + tStrTemp + "      测量 " + tSecond.PadRight(6);
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailConc1.ToString("d");
-            tSiteId = DataConfig.measConc1.ToString();
-            tStr = "校正点2：   标气 " + tUserID.PadRight(6) + tStrTemp + "      测量 " + tSiteId.PadRight(6);
+            tFirst = DataConfig.cailConc1.ToString("d");
+            tSecond = DataConfig.measConc1.ToString();
+            tStr = "校正点2：   标气 " + tFirst.PadRight(6) + tStrTemp + "      测量 " + tSecond.PadRight(6);
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailConc2.ToString("d");
-            tSiteId = DataConfig.measConc2.ToString();
-            tStr = "校正点3：   标气 " + tUserID.PadRight(6) + tStrTemp + "      测量 " + tSiteId.PadRight(6);
+            tFirst = DataConfig.cailConc2.ToString("d");
+            tSecond = DataConfig.measConc2.ToString();
+            tStr = "校正点3：   标气 " + tFirst.PadRight(6) + tStrTemp + "      测量 " + tSecond.PadRight(6);
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailConc3.ToString("d");
-            tSiteId = DataConfig.measConc3.ToString();
-            tStr = "校正点4：   标气 " + tUserID.PadRight(6) + tStrTemp + "      测量 " + tSiteId.PadRight(6);
+            tFirst = DataConfig.cailConc3.ToString("d");
+            tSecond = DataConfig.measConc3.ToString();
+            tStr = "校正点4：   标气 " + tFirst.PadRight(6) + tStrTemp + "      测量 " + tSecond.PadRight(6);
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailConc4.ToString("d");
-            tSiteId = DataConfig.measConc4.ToString();
-            tStr = "校正点5：   标气 " + tUserID.PadRight(6) + tStrTemp + "      测量 " + tSiteId.PadRight(6);
+            tFirst = DataConfig.cailConc4.ToString("d");
+            tSecond = DataConfig.measConc4.ToString();
+            tStr = "校正点5：   标气 " + tFirst.PadRight(6) + tStrTemp + "      测量 " + tSecond.PadRight(6);
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cailConc5.ToString("d");
-            tSiteId = DataConfig.measConc5.ToString();
-            tStr = "校正点6：   标气 " + tUserID.PadRight(6) + tStrTemp + "      测量 " + tSiteId.PadRight(6);
+            tFirst = DataConfig.cailConc5.ToString("d");
+            tSecond = DataConfig.measConc5.ToString();
+            tStr = "校正点6：   标气 " + tFirst.PadRight(6) + tStrTemp + "      测量 " + tSecond.PadRight(6);
             TextLineList.Add(tStr);
-            tUserID = DataConfig.cali_gas_cycle.ToString();
-            tStr = "校准周期：" + tUserID.PadRight(10) + "天";
+            tFirst = DataConfig.cali_gas_cycle.ToString();
+            tStr = "校准周期：" + tFirst.PadRight(10) + "天";
             TextLineList.Add(tStr);
-            tUserID = DataConfig.CalData.Year.ToString();
-            tStr = "校准时间：20" + tUserID + "年";
-            tUserID = DataConfig.CalData.Month.ToString();
-            tStr = tStr + tUserID + "月";
-            tUserID = DataConfig.CalData.Date.ToString();
-            tStr = tStr + tUserID + "日 ";
-            tUserID = DataConfig.CalTime.Hours.ToString();
-            tSiteId = DataConfig.CalTime.Minutes.ToString();
-            tStr = tStr + tUserID + ":" + tSiteId;
+            tFirst = DataConfig.CalData.Year.ToString();
+            tStr = "校准时间：20" + tFirst + "年";
+            tFirst = DataConfig.CalData.Month.ToString();
+            tStr = tStr + tFirst + "月";
+            tFirst = DataConfig.CalData.Date.ToString();
+            tStr = tStr + tFirst + "日 ";
+            tFirst = DataConfig.CalTime.Hours.ToString();
+            tSecond = DataConfig.CalTime.Minutes.ToString();
+            tStr = tStr + tFirst + ":" + tSecond;
             TextLineList.Add(tStr);
             tStr = "/===================================================================/";
             TextLineList.Add(tStr);
             // pumpSpeed 0 is shown as high speed, and any other value as low speed.
             if (DataConfig.pumpSpeed == 0)
-                tUserID = "高速";
+                tFirst = "高速";
             else
-                tUserID = "低速";
-            tStr = "气泵：" + tUserID.PadRight(10);
+                tFirst = "低速";
+            tStr = "气泵：" + tFirst.PadRight(10);
             TextLineList.Add(tStr);
             tStr = "/===================================================================/";
             TextLineList.Add(tStr);
@@ -2801,15 +2801,15 @@ namespace WindowsFormsApplication2
             TextLineList.Clear();
             string tStr = "仪器：LANTADEX                           设备编号："; tStr += DataConfig.addres.ToString();
             TextLineList.Add(tStr);
-            string tUserID, tSiteId;
-            tUserID = DataEventList.Count.ToString();
-            tStr = "数据点：" + tUserID.PadRight(24);
+            string tFirst, tSecond;
+            tFirst = DataEventList.Count.ToString();
+            tStr = "数据点：" + tFirst.PadRight(24);
             TextLineList.Add(tStr);
             Alarm_DataTypeDef DataEventRec = DataEventList.First();
-            tUserID = DataEventRec.Date.Year.ToString() + "年" + DataEventRec.Date.Month.ToString() + "月" + DataEventRec.Date.Date.ToString() + "日" + DataEventRec.Time.Hours.ToString() + ":" + DataEventRec.Time.Minutes.ToString();
+            tFirst = DataEventRec.Date.Year.ToString() + "年" + DataEventRec.Date.Month.ToString() + "月" + DataEventRec.Date.Date.ToString() + "日" + DataEventRec.Time.Hours.ToString() + ":" + DataEventRec.Time.Minutes.ToString();
             DataEventRec = DataEventList.Last();
-            tSiteId = DataEventRec.Date.Year.ToString() + "年" + DataEventRec.Date.Month.ToString() + "月" + DataEventRec.Date.Date.ToString() + "日" + DataEventRec.Time.Hours.ToString() + ":" + DataEventRec.Time.Minutes.ToString();
-            tStr = "开始于：20" + tUserID.PadRight(27) + "结束于：20" + tSiteId;
+            tSecond = DataEventRec.Date.Year.ToString() + "年" + DataEventRec.Date.Month.ToString() + "月" + DataEventRec.Date.Date.ToString() + "日" + DataEventRec.Time.Hours.ToString() + ":" + DataEventRec.Time.Minutes.ToString();
+            tStr = "开始于：20" + tFirst.PadRight(27) + "结束于：20" + tSecond;
             TextLineList.Add(tStr);
             tStr = "===========================================================================";
             TextLineList.Add(tStr);
@@ -2820,44 +2820,44 @@ namespace WindowsFormsApplication2
             foreach (Alarm_DataTypeDef alarm_DataRecord in DataEventList)
             {
                 tStr = null;
-                tUserID = alarm_DataRecord.num.ToString();
-                tStr += tUserID.PadRight(10);
-                tUserID = "20" + alarm_DataRecord.Date.Year + "年" + alarm_DataRecord.Date.Month + "月" + alarm_DataRecord.Date.Date + "日";
-                tSiteId = alarm_DataRecord.Time.Hours + ":" + alarm_DataRecord.Time.Minutes;
-                tStr = tStr + tUserID.PadRight(16) + tSiteId.PadRight(10);
+                tFirst = alarm_DataRecord.num.ToString();
+                tStr += tFirst.PadRight(10);
+                tFirst = "20" + alarm_DataRecord.Date.Year + "年" + alarm_DataRecord.Date.Month + "月" + alarm_DataRecord.Date.Date + "日";
+                tSecond = alarm_DataRecord.Time.Hours + ":" + alarm_DataRecord.Time.Minutes;
+                tStr = tStr + tFirst.PadRight(16) + tSecond.PadRight(10);
                 switch (alarm_DataRecord.type)
                 {
                     case 1:
-                        tUserID = "电池    电压低";
+                        tFirst = "电池    电压低";
                         break;
                     case 2:
-                        tUserID = "气泵    故障";
+                        tFirst = "气泵    故障";
                         break;
                     case 3:
-                        tUserID = "气体    高报";
+                        tFirst = "气体    高报";
                         break;
                     case 4:
-                        tUserID = "气体    低报";
+                        tFirst = "气体    低报";
                         break;
                     case 5:
-                        tUserID = "传感器  故障";
+                        tFirst = "传感器  故障";
                         break;
                     default:
-                         tUserID="            "; 
+                         tFirst="            "; 
                             break;
                 }
-                tStr += tUserID.PadRight(16);
+                tStr += tFirst.PadRight(16);
                 // Only high and low gas alarms carry a reading and a threshold. Other rows are
                 // padded to the same width with spaces.
                 if ((alarm_DataRecord.type == 3) || (alarm_DataRecord.type == 4))
                 {
-                    tUserID = alarm_DataRecord.curData.ToString("f2");
-                    tSiteId = alarm_DataRecord.setData.ToString();
-                    tUserID = tUserID.PadRight(10) + tSiteId;
+                    tFirst = alarm_DataRecord.curData.ToString("f2");
+                    tSecond = alarm_DataRecord.setData.ToString();
+                    tFirst = tFirst.PadRight(10) + tSecond;
                 }
                 else
-                tUserID = "                    ";
-                tStr += tUserID;
+                tFirst = "                    ";
+                tStr += tFirst;
                 TextLineList.Add(tStr);
             }
             tStr = "===========================================================================";
@@ -2877,26 +2877,26 @@ namespace WindowsFormsApplication2
             TextLineList.Clear();
             string tStr = "仪器：LANTADEX                                   设备编号："; tStr += DataConfig.addres.ToString();
             TextLineList.Add(tStr);
-            string tUserID, tSiteId;
-            tUserID = DataRecList.Count.ToString();
-            tSiteId = DataConfig.storetime.ToString();
-            tStr = "数据点：" + tUserID.PadRight(40) + "采样周期：" + tSiteId+"分";
+            string tFirst, tSecond;
+            tFirst = DataRecList.Count.ToString();
+            tSecond = DataConfig.storetime.ToString();
+            tStr = "数据点：" + tFirst.PadRight(40) + "采样周期：" + tSecond+"分";
             TextLineList.Add(tStr);
-            tUserID = DataConfig.CalData.Year.ToString();
-            tStr = "校准时间：20" + tUserID + "年";
-            tUserID = DataConfig.CalData.Month.ToString();
-            tStr = tStr + tUserID + "月";
-            tUserID = DataConfig.CalData.Date.ToString();
-            tStr = tStr + tUserID + "日 ";
-            tUserID = DataConfig.CalTime.Hours.ToString();
-            tSiteId = DataConfig.CalTime.Minutes.ToString();
-            tStr = tStr + tUserID + ":" + tSiteId;
+            tFirst = DataConfig.CalData.Year.ToString();
+            tStr = "校准时间：20" + tFirst + "年";
+            tFirst = DataConfig.CalData.Month.ToString();
+            tStr = tStr + tFirst + "月";
+            tFirst = DataConfig.CalData.Date.ToString();
+            tStr = tStr + tFirst + "日 ";
+            tFirst = DataConfig.CalTime.Hours.ToString();
+            tSecond = DataConfig.CalTime.Minutes.ToString();
+            tStr = tStr + tFirst + ":" + tSecond;
             TextLineList.Add(tStr);
             Store_DataTypeDef DataStore = DataRecList.First();
-            tUserID = DataStore.Date.Year.ToString() + "年" + DataStore.Date.Month.ToString() + "月" + DataStore.Date.Date.ToString() + "日" + DataStore.Time.Hours.ToString() + ":" + DataStore.Time.Minutes.ToString();
+            tFirst = DataStore.Date.Year.ToString() + "年" + DataStore.Date.Month.ToString() + "月" + DataStore.Date.Date.ToString() + "日" + DataStore.Time.Hours.ToString() + ":" + DataStore.Time.Minutes.ToString();
             DataStore = DataRecList.Last();
-            tSiteId = DataStore.Date.Year.ToString() + "年" + DataStore.Date.Month.ToString() + "月" + DataStore.Date.Date.ToString() + "日" + DataStore.Time.Hours.ToString() + ":" + DataStore.Time.Minutes.ToString();
-            tStr = "开始于：20" + tUserID.PadRight(35) + "结束于：20" + tSiteId;
+            tSecond = DataStore.Date.Year.ToString() + "年" + DataStore.Date.Month.ToString() + "月" + DataStore.Date.Date.ToString() + "日" + DataStore.Time.Hours.ToString() + ":" + DataStore.Time.Minutes.ToString();
+            tStr = "开始于：20" + tFirst.PadRight(35) + "结束于：20" + tSecond;
             TextLineList.Add(tStr);
             tStr = "=====================================================================================";
             TextLineList.Add(tStr);
@@ -2907,25 +2907,25 @@ namespace WindowsFormsApplication2
             foreach (Store_DataTypeDef DataRec in DataRecList)
             {
                 tStr = null;
-                tUserID = DataRec.index.ToString();
-                tStr += tUserID.PadRight(10);
-                tUserID = "20" + DataRec.Date.Year + "年" + DataRec.Date.Month + "月" + DataRec.Date.Date + "日";
-                tSiteId = DataRec.Time.Hours + ":" + DataRec.Time.Minutes;
-                tStr = tStr + tUserID.PadRight(16) + tSiteId.PadRight(10);
-                tUserID = Gas_CH[DataRec.GasNum];
-                tStr += tUserID.PadRight(10);
+                tFirst = DataRec.index.ToString();
+                tStr += tFirst.PadRight(10);
+                tFirst = "20" + DataRec.Date.Year + "年" + DataRec.Date.Month + "月" + DataRec.Date.Date + "日";
+                tSecond = DataRec.Time.Hours + ":" + DataRec.Time.Minutes;
+                tStr = tStr + tFirst.PadRight(16) + tSecond.PadRight(10);
+                tFirst = Gas_CH[DataRec.GasNum];
+                tStr += tFirst.PadRight(10);
                 // Values are shown with two decimals in their stored unit, without conversion.
-                tUserID = DataRec.GasData.ToString("f2");
-                tStr += tUserID.PadRight(10);
+                tFirst = DataRec.GasData.ToString("f2");
+                tStr += tFirst.PadRight(10);
                 if (DataRec.unit == 0)
-                    tUserID = "ppm";
+                    tFirst = "ppm";
                 else
-                    tUserID = "mg/m3";
-                tStr += tUserID.PadRight(10);
-                tUserID = DataRec.User_ID.ToString();
-                tStr += tUserID.PadRight(10);
-                tUserID = DataRec.Site_ID.ToString();
-                tStr += tUserID.PadRight(10);
+                    tFirst = "mg/m3";
+                tStr += tFirst.PadRight(10);
+                tFirst = DataRec.User_ID.ToString();
+                tStr += tFirst.PadRight(10);
+                tFirst = DataRec.Site_ID.ToString();
+                tStr += tFirst.PadRight(10);
                 TextLineList.Add(tStr);
             }
             tStr = "=====================================================================================";
@@ -2976,8 +2976,8 @@ namespace WindowsFormsApplication2
         /// </summary>
         private void chart1_AxisViewChanged(object sender, System.Windows.Forms.DataVisualization.Charting.ViewEventArgs e)
         {
-            double viewScaler = e.ChartArea.AxisY.ScaleView.ViewMaximum - e.ChartArea.AxisY.ScaleView.ViewMinimum;
-            if (viewScaler <= 10)
+            double viewSpan = e.ChartArea.AxisY.ScaleView.ViewMaximum - e.ChartArea.AxisY.ScaleView.ViewMinimum;
+            if (viewSpan <= 10)
             {
                 e.ChartArea.AxisY.MinorTickMark.Enabled = true;
             }
@@ -2985,16 +2985,16 @@ namespace WindowsFormsApplication2
             {
                 e.ChartArea.AxisY.MinorTickMark.Enabled = false;
             }
-            viewScaler = e.ChartArea.AxisX.ScaleView.ViewMaximum - e.ChartArea.AxisX.ScaleView.ViewMinimum;
+            viewSpan = e.ChartArea.AxisX.ScaleView.ViewMaximum - e.ChartArea.AxisX.ScaleView.ViewMinimum;
             // The minor ticks are switched off first, so only the narrowest zoom turns them back
             // on.
             e.ChartArea.AxisX.MinorTickMark.Enabled = false;
-            if (viewScaler <= 0.1)
+            if (viewSpan <= 0.1)
             {
                 e.ChartArea.AxisX.MinorTickMark.Enabled = true;
                 e.ChartArea.AxisX.LabelStyle.IntervalType = DateTimeIntervalType.Minutes;
             }
-            else if (viewScaler <= 1)
+            else if (viewSpan <= 1)
             {
                 e.ChartArea.AxisX.LabelStyle.IntervalType = DateTimeIntervalType.Hours;
             }
