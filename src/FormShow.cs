@@ -160,10 +160,10 @@ namespace WindowsFormsApplication2
         }
 
         /// <summary>
-        /// tGraphParaDeault holds the display choices last received with command 2. chartParaLocal
+        /// tGraphParaDefault holds the display choices last received with command 2. chartParaLocal
         /// holds the ranges and gas derived from the loaded records.
         /// </summary>
-        private GraphPara tGraphParaDeault;
+        private GraphPara tGraphParaDefault;
         private GraphPara chartParaLocal;
 
         Data_Config_Struct DataConfig = new Data_Config_Struct();
@@ -173,7 +173,7 @@ namespace WindowsFormsApplication2
         /// <summary>
         /// Slots beyond Gas_CH.Length stay default, with a null Ch.
         /// </summary>
-        GAS_TypeDef[] GasSet00 = new GAS_TypeDef[500];
+        GAS_TypeDef[] GasSet = new GAS_TypeDef[500];
 
         /// <summary>
         /// Gas_CH, Gas_En, Gas_CF and Gas_MW are parallel tables: position i in each describes the
@@ -1860,15 +1860,15 @@ namespace WindowsFormsApplication2
 
             // Default display settings: all three series shown, grid lines off, gas and ranges
             // taken from the file. Uint 0 selects ppm.
-            tGraphParaDeault.Show_AlarmH = true;
-            tGraphParaDeault.Show_AlarmL = true;
-            tGraphParaDeault.Show_Gas = true;
-            tGraphParaDeault.Show_AxisX = false;
-            tGraphParaDeault.Show_AxisY = false;
-            tGraphParaDeault.GasTypeDefault = true;
-            tGraphParaDeault.AxisXRangeDefault = true;
-            tGraphParaDeault.AxisYRangeDefault = true;
-            tGraphParaDeault.Uint = 0;
+            tGraphParaDefault.Show_AlarmH = true;
+            tGraphParaDefault.Show_AlarmL = true;
+            tGraphParaDefault.Show_Gas = true;
+            tGraphParaDefault.Show_AxisX = false;
+            tGraphParaDefault.Show_AxisY = false;
+            tGraphParaDefault.GasTypeDefault = true;
+            tGraphParaDefault.AxisXRangeDefault = true;
+            tGraphParaDefault.AxisYRangeDefault = true;
+            tGraphParaDefault.Uint = 0;
 
             Gas_Init();
         }
@@ -1891,9 +1891,9 @@ namespace WindowsFormsApplication2
                 case 2://显示图形数
                     // The new choices replace the stored ones, so a later double-click on the
                     // graph node redraws with them.
-                    tGraphParaDeault = tSendMsgPara.GraphPara;
-                    transParas.GraphPara.Uint = tGraphParaDeault.Uint;
-                    ShowChart(tGraphParaDeault);
+                    tGraphParaDefault = tSendMsgPara.GraphPara;
+                    transParas.GraphPara.Uint = tGraphParaDefault.Uint;
+                    ShowChart(tGraphParaDefault);
                     break;
                 case 3:///保存文本文件
                     // Encoding.Default is the system ANSI code page. The Chinese text in the boxes
@@ -2280,7 +2280,7 @@ namespace WindowsFormsApplication2
                     textBoxRecData.Visible = true;
                     break;
                 case "nodeRecGraphic":
-                    ShowChart( tGraphParaDeault);
+                    ShowChart( tGraphParaDefault);
                     break;
                 case "nodeRecEvent":
                     textBoxRecEvent.Visible = true;
@@ -2599,17 +2599,17 @@ namespace WindowsFormsApplication2
 
         /// <summary>
         /// Gas_Init needs Gas_En, Gas_CF and Gas_MW to be at least as long as Gas_CH, and Gas_CH to
-        /// hold no more than the 500 slots of GasSet00. showConfig reads GasSet00, so this must run
+        /// hold no more than the 500 slots of GasSet. showConfig reads GasSet, so this must run
         /// before a file is opened.
         /// </summary>
         private void Gas_Init()
         {
             for (int i = 0; i < Gas_CH.Length; i++)
             {
-                GasSet00[i].Ch = Gas_CH[i];
-                GasSet00[i].En = Gas_En[i];
-                GasSet00[i].CF = Gas_CF[i];
-                GasSet00[i].MW = Gas_MW[i];
+                GasSet[i].Ch = Gas_CH[i];
+                GasSet[i].En = Gas_En[i];
+                GasSet[i].CF = Gas_CF[i];
+                GasSet[i].MW = Gas_MW[i];
             }
         }
 
@@ -2702,9 +2702,9 @@ namespace WindowsFormsApplication2
             else
                 tFirst = "(mg/m3)";
             tSecond = DataConfig.SetCF.ToString();
-            // Gas_num indexes the 500-slot GasSet00. A number beyond Gas_CH.Length gives a null
+            // Gas_num indexes the 500-slot GasSet. A number beyond Gas_CH.Length gives a null
             // name, and a number at or above 500 throws.
-            tStr = "气体类型：  " + GasSet00[DataConfig.Gas_num].Ch + tFirst + "        校正系数:"+tSecond;
+            tStr = "气体类型：  " + GasSet[DataConfig.Gas_num].Ch + tFirst + "        校正系数:"+tSecond;
             TextLineList.Add(tStr);
             tFirst = DataConfig.highAlarm.ToString();
             tStr = "高限警报值："+tFirst;           
