@@ -116,9 +116,9 @@ namespace WindowsFormsApplication2
                 textBoxYMax.Text = "100";
                 textBoxYMin.Text = "0";
             }
-            // comboBoxUnit holds two entries, so Uint must be 0 or 1. Any other value makes
+            // comboBoxUnit holds two entries, so Unit must be 0 or 1. Any other value makes
             // SelectedIndex throw ArgumentOutOfRangeException.
-            this.comboBoxUnit.SelectedIndex= transParas.GraphPara.Uint;//单位
+            this.comboBoxUnit.SelectedIndex= transParas.GraphPara.Unit;//单位
 
 
             //X轴
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication2
             // range and the old AxisYMax/AxisYMin are left in place.
             GraphParaLocal.AxisYRangeDefault = checkBoxAXisY.Checked;
      
-            GraphParaLocal.Uint = comboBoxUnit.SelectedIndex;
+            GraphParaLocal.Unit = comboBoxUnit.SelectedIndex;
 
             //X轴
             GraphParaLocal.AxisXRangeDefault = checkBoxAxisX.Checked;

@@ -1859,7 +1859,7 @@ namespace WindowsFormsApplication2
             chart1.Visible = false;
 
             // Default display settings: all three series shown, grid lines off, gas and ranges
-            // taken from the file. Uint 0 selects ppm.
+            // taken from the file. Unit 0 selects ppm.
             tGraphParaDefault.Show_AlarmH = true;
             tGraphParaDefault.Show_AlarmL = true;
             tGraphParaDefault.Show_Gas = true;
@@ -1868,7 +1868,7 @@ namespace WindowsFormsApplication2
             tGraphParaDefault.GasTypeDefault = true;
             tGraphParaDefault.AxisXRangeDefault = true;
             tGraphParaDefault.AxisYRangeDefault = true;
-            tGraphParaDefault.Uint = 0;
+            tGraphParaDefault.Unit = 0;
 
             Gas_Init();
         }
@@ -1892,7 +1892,7 @@ namespace WindowsFormsApplication2
                     // The new choices replace the stored ones, so a later double-click on the
                     // graph node redraws with them.
                     tGraphParaDefault = tSendMsgPara.GraphPara;
-                    transParas.GraphPara.Uint = tGraphParaDefault.Uint;
+                    transParas.GraphPara.Unit = tGraphParaDefault.Unit;
                     ShowChart(tGraphParaDefault);
                     break;
                 case 3:///保存文本文件
@@ -2138,7 +2138,7 @@ namespace WindowsFormsApplication2
                 // AxisYMax is held in ppm, so for mg/m3 it is scaled with the molecular weight of
                 // the first record's gas. A limit of 100 ppm of benzene (MW 78.11) becomes 100 ×
                 // 78.11 / 22.4 ≈ 348.7.
-                if (tGraphPara.Uint == 0)
+                if (tGraphPara.Unit == 0)
                     chart1.ChartAreas[0].AxisY.Maximum = chartParaLocal.AxisYMax;
                 else
                     chart1.ChartAreas[0].AxisY.Maximum = (float)((chartParaLocal.AxisYMax) * (Gas_MW[chartParaLocal.GasNum] / 22.4));
@@ -2156,7 +2156,7 @@ namespace WindowsFormsApplication2
                 chart1.ChartAreas[0].AxisY.Minimum = 0;
                 chart1.ChartAreas[0].AxisY.Maximum = 10;
             }
-            if(tGraphPara.Uint==0)
+            if(tGraphPara.Unit==0)
                 chart1.ChartAreas[0].AxisY.Title = "气体浓度(ppm)";
             else
                 chart1.ChartAreas[0].AxisY.Title = "气体浓度(mg/m3)";
@@ -2207,7 +2207,7 @@ namespace WindowsFormsApplication2
                     // Unit 0 is ppm, and anything else is mg/m3. The conversion is mg/m3 = ppm ×
                     // MW / 22.4, using the molar volume in litres. Ammonia (MW 17) at 10 ppm gives
                     // 10 × 17 / 22.4 ≈ 7.59 mg/m3, and 7.59 mg/m3 converts back to 10 ppm.
-                    if (tGraphPara.Uint == 0)
+                    if (tGraphPara.Unit == 0)
                     {
                         if (DataStore.unit != 0)
                             DataShow = (float)(DataShow * 22.4 / Gas_MW[DataStore.GasNum]);
@@ -2964,7 +2964,7 @@ namespace WindowsFormsApplication2
             }
             // chartParaLocal always describes the data in ppm. ShowChart converts to mg/m3 when
             // the requested unit is not 0.
-            chartParaLocal.Uint = 0;
+            chartParaLocal.Unit = 0;
             transParas.GraphPara = chartParaLocal;
         }
  

@@ -98,7 +98,7 @@ namespace WindowsFormsApplication2
         public bool AxisYRangeDefault;
         public int AxisYMax;
         public int AxisYMin;
-        public int Uint;
+        public int Unit;
         public bool AxisXRangeDefault;
         public RTC_DateTypeDef DataSt;
         public RTC_TimeTypeDef TimeSt;
