@@ -25,7 +25,7 @@ namespace WindowsFormsApplication2
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.checkBoxSerialAlarmL = new System.Windows.Forms.CheckBox();
             this.checkBoxSerialAlarmH = new System.Windows.Forms.CheckBox();
-            this.checkBoxSerialGax = new System.Windows.Forms.CheckBox();
+            this.checkBoxSerialGas = new System.Windows.Forms.CheckBox();
             this.label4 = new System.Windows.Forms.Label();
             this.textBoxChartName = new System.Windows.Forms.TextBox();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
@@ -35,7 +35,7 @@ namespace WindowsFormsApplication2
             this.textBoxYMax = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.checkBoxAXisY = new System.Windows.Forms.CheckBox();
+            this.checkBoxAxisY = new System.Windows.Forms.CheckBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.textBoxMinEnd = new System.Windows.Forms.TextBox();
             this.textBoxMinSt = new System.Windows.Forms.TextBox();
@@ -139,7 +139,7 @@ namespace WindowsFormsApplication2
             // 
             this.groupBox3.Controls.Add(this.checkBoxSerialAlarmL);
             this.groupBox3.Controls.Add(this.checkBoxSerialAlarmH);
-            this.groupBox3.Controls.Add(this.checkBoxSerialGax);
+            this.groupBox3.Controls.Add(this.checkBoxSerialGas);
             this.groupBox3.Location = new System.Drawing.Point(3, 19);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(270, 45);
@@ -171,17 +171,17 @@ namespace WindowsFormsApplication2
             this.checkBoxSerialAlarmH.Text = "高报阈值";
             this.checkBoxSerialAlarmH.UseVisualStyleBackColor = true;
             // 
-            // checkBoxSerialGax
+            // checkBoxSerialGas
             // 
-            this.checkBoxSerialGax.AutoSize = true;
-            this.checkBoxSerialGax.Checked = true;
-            this.checkBoxSerialGax.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxSerialGax.Location = new System.Drawing.Point(34, 21);
-            this.checkBoxSerialGax.Name = "checkBoxSerialGax";
-            this.checkBoxSerialGax.Size = new System.Drawing.Size(48, 16);
-            this.checkBoxSerialGax.TabIndex = 0;
-            this.checkBoxSerialGax.Text = "气体";
-            this.checkBoxSerialGax.UseVisualStyleBackColor = true;
+            this.checkBoxSerialGas.AutoSize = true;
+            this.checkBoxSerialGas.Checked = true;
+            this.checkBoxSerialGas.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxSerialGas.Location = new System.Drawing.Point(34, 21);
+            this.checkBoxSerialGas.Name = "checkBoxSerialGas";
+            this.checkBoxSerialGas.Size = new System.Drawing.Size(48, 16);
+            this.checkBoxSerialGas.TabIndex = 0;
+            this.checkBoxSerialGas.Text = "气体";
+            this.checkBoxSerialGas.UseVisualStyleBackColor = true;
             // 
             // label4
             // 
@@ -207,7 +207,7 @@ namespace WindowsFormsApplication2
             this.groupBox6.Controls.Add(this.textBoxYMax);
             this.groupBox6.Controls.Add(this.label7);
             this.groupBox6.Controls.Add(this.label6);
-            this.groupBox6.Controls.Add(this.checkBoxAXisY);
+            this.groupBox6.Controls.Add(this.checkBoxAxisY);
             this.groupBox6.Location = new System.Drawing.Point(279, 19);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(304, 83);
@@ -271,18 +271,18 @@ namespace WindowsFormsApplication2
             this.label6.TabIndex = 1;
             this.label6.Text = "最高值";
             // 
-            // checkBoxAXisY
+            // checkBoxAxisY
             // 
-            this.checkBoxAXisY.AutoSize = true;
-            this.checkBoxAXisY.Checked = true;
-            this.checkBoxAXisY.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxAXisY.Location = new System.Drawing.Point(23, 22);
-            this.checkBoxAXisY.Name = "checkBoxAXisY";
-            this.checkBoxAXisY.Size = new System.Drawing.Size(48, 16);
-            this.checkBoxAXisY.TabIndex = 0;
-            this.checkBoxAXisY.Text = "缺省";
-            this.checkBoxAXisY.UseVisualStyleBackColor = true;
-            this.checkBoxAXisY.CheckedChanged += new System.EventHandler(this.checkBoxAXisY_CheckedChanged);
+            this.checkBoxAxisY.AutoSize = true;
+            this.checkBoxAxisY.Checked = true;
+            this.checkBoxAxisY.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxAxisY.Location = new System.Drawing.Point(23, 22);
+            this.checkBoxAxisY.Name = "checkBoxAxisY";
+            this.checkBoxAxisY.Size = new System.Drawing.Size(48, 16);
+            this.checkBoxAxisY.TabIndex = 0;
+            this.checkBoxAxisY.Text = "缺省";
+            this.checkBoxAxisY.UseVisualStyleBackColor = true;
+            this.checkBoxAxisY.CheckedChanged += new System.EventHandler(this.checkBoxAxisY_CheckedChanged);
             // 
             // groupBox7
             // 
@@ -585,7 +585,7 @@ namespace WindowsFormsApplication2
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.CheckBox checkBoxSerialAlarmL;
         private System.Windows.Forms.CheckBox checkBoxSerialAlarmH;
-        private System.Windows.Forms.CheckBox checkBoxSerialGax;
+        private System.Windows.Forms.CheckBox checkBoxSerialGas;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox textBoxChartName;
         private System.Windows.Forms.GroupBox groupBox6;
@@ -594,7 +594,7 @@ namespace WindowsFormsApplication2
         private System.Windows.Forms.TextBox textBoxYMax;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.CheckBox checkBoxAXisY;
+        private System.Windows.Forms.CheckBox checkBoxAxisY;
         private System.Windows.Forms.GroupBox groupBox7;
         private System.Windows.Forms.TextBox textBoxHourSt;
         private System.Windows.Forms.TextBox textBoxDaySt;

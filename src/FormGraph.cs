@@ -111,7 +111,7 @@ namespace WindowsFormsApplication2
 
             // The Y fields are filled only when the default range is on. Otherwise they stay empty
             // until the user types in them.
-            if (checkBoxAXisY.Checked)
+            if (checkBoxAxisY.Checked)
             {
                 textBoxYMax.Text = "100";
                 textBoxYMin.Text = "0";
@@ -145,7 +145,7 @@ namespace WindowsFormsApplication2
         private void buttonOK_Click(object sender, EventArgs e)
         {
             //调用事件更新主图形框
-            GraphParaLocal.Show_Gas = checkBoxSerialGax.Checked;
+            GraphParaLocal.Show_Gas = checkBoxSerialGas.Checked;
             GraphParaLocal.Show_AlarmH = checkBoxSerialAlarmH.Checked;
             GraphParaLocal.Show_AlarmL = checkBoxSerialAlarmL.Checked;
 
@@ -159,7 +159,7 @@ namespace WindowsFormsApplication2
             // an entry is picked there only when the default box is ticked.
             GraphParaLocal.GasNum = comboBoxGas.SelectedIndex;
 
-            if (!checkBoxAXisY.Checked)
+            if (!checkBoxAxisY.Checked)
             {
                 // The typed range is kept only if both fields hold whole numbers and the maximum is
                 // at least the minimum plus 10. For example, min 0 with max 5 is rejected, while
@@ -169,7 +169,7 @@ namespace WindowsFormsApplication2
                 int tYMax, tYMin;
                 if (!int.TryParse(textBoxYMax.Text, out tYMax) || !int.TryParse(textBoxYMin.Text, out tYMin) || tYMax < tYMin + 10)
                 {
-                    checkBoxAXisY.Checked = true;
+                    checkBoxAxisY.Checked = true;
                     MessageBox.Show("Y轴最大值无效");
                 }
                 else
@@ -180,7 +180,7 @@ namespace WindowsFormsApplication2
             }
             // This is written after the check, so a rejected range is recorded as the default
             // range and the old AxisYMax/AxisYMin are left in place.
-            GraphParaLocal.AxisYRangeDefault = checkBoxAXisY.Checked;
+            GraphParaLocal.AxisYRangeDefault = checkBoxAxisY.Checked;
      
             GraphParaLocal.Unit = comboBoxUnit.SelectedIndex;
 
@@ -233,9 +233,9 @@ namespace WindowsFormsApplication2
         /// <summary>
         /// A ticked default box locks the manual Y range fields, and an unticked one unlocks them.
         /// </summary>
-        private void checkBoxAXisY_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxAxisY_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxAXisY.Checked)
+            if (checkBoxAxisY.Checked)
             {
                 textBoxYMax.Enabled = false;
                 textBoxYMin.Enabled = false;

@@ -40,7 +40,7 @@ namespace Tests
 
             WhileShown<FormGraph>(() => MenuItem("toolStripMenuItemGraph").PerformClick(), graph =>
             {
-                CheckBox defaultRange = Find<CheckBox>(graph, "checkBoxAXisY");
+                CheckBox defaultRange = Find<CheckBox>(graph, "checkBoxAxisY");
                 Button ok = Find<Button>(graph, "buttonOK");
                 defaultRange.Checked = false;
                 Find<TextBox>(graph, "textBoxYMin").Text = "5";
