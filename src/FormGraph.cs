@@ -207,7 +207,7 @@ namespace WindowsFormsApplication2
 
             // The event hands the same GraphParaLocal object to the subscribers.
             GraphParaChangedEventArgs e1 = new GraphParaChangedEventArgs();
-            e1.GraphPara1 = GraphParaLocal;
+            e1.GraphPara = GraphParaLocal;
             OnGraphParaChanged(e1);
 
         }

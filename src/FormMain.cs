@@ -19,7 +19,7 @@ namespace WindowsFormsApplication2
         {
             FormShow formShow = new FormShow();
             formShow.MdiParent = this;
-            formShow.FormShowEvent += new FormShow.ShowChartEventHandler(formShow_FormShowEvent);
+            formShow.FormShowEvent += new FormShow.FormShowEventHandler(formShow_FormShowEvent);
             MainFormParaChanged += new EventHandler(formShow.MainFormParaChanged);
             formShow.Show();
         }
@@ -64,7 +64,7 @@ namespace WindowsFormsApplication2
 
         private void formGraph_GraphParaChanged(object sender, GraphParaChangedEventArgs e)
         {
-            SendMsg(new SendMsgEventArgs { Cmd = 2, GraphPara = e.GraphPara1 });
+            SendMsg(new SendMsgEventArgs { Cmd = 2, GraphPara = e.GraphPara });
         }
 
         private void toolStripMenuItemOpen_Click(object sender, EventArgs e)

@@ -14,8 +14,8 @@ namespace WindowsFormsApplication2
 {
     public partial class FormShow : Form
     {
-        public event ShowChartEventHandler FormShowEvent;
-        public delegate void ShowChartEventHandler(object sender, FormShowEventArgs e);
+        public event FormShowEventHandler FormShowEvent;
+        public delegate void FormShowEventHandler(object sender, FormShowEventArgs e);
         /// <summary>
         ///文件信息结构体
         /// </summary>

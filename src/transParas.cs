@@ -38,13 +38,12 @@ namespace WindowsFormsApplication2
     }
 
     /// <summary>
-    /// Raised with new chart settings. The property is named GraphPara1, unlike
-    /// SendMsgEventArgs.GraphPara.
+    /// Raised with new chart settings.
     /// </summary>
     public class GraphParaChangedEventArgs : EventArgs
     {
         private GraphPara structGraphPara;
-        public GraphPara GraphPara1
+        public GraphPara GraphPara
         {
             get { return structGraphPara; }
             set { structGraphPara = value; }
@@ -57,18 +56,18 @@ namespace WindowsFormsApplication2
     /// </summary>
     public class FormShowEventArgs : EventArgs
     {
-        private int iFormShowType0;
-        private bool iParaBool;
+        private int iEventType;
+        private bool bParaBool;
         private bool bFileAnalysed;
         public int EventType
         {
-            get { return iFormShowType0; }
-            set { iFormShowType0 = value; }
+            get { return iEventType; }
+            set { iEventType = value; }
         }
         public bool ParaBool
         {
-            get { return iParaBool; }
-            set { iParaBool = value; }
+            get { return bParaBool; }
+            set { bParaBool = value; }
         }
         public bool FileAnalysed
         {
